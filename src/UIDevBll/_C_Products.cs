@@ -106,6 +106,7 @@ namespace UIDevBll.Farm
                 .AddColumn(UIDevBll.M_Products.Table.P_Capacity, mdl.P_Capacity)
                 .AddColumn(UIDevBll.M_Products.Table.P_Special, mdl.P_Special)
                 .AddColumn(UIDevBll.M_Products.Table.P_Desc, mdl.P_Desc)
+                .AddColumn(UIDevBll.M_Products.Table.P_Enabled, mdl.P_Enabled)
                 .AddColumn(UIDevBll.M_Products.Table.P_UpdateDate, DateTime.Now)
                 .AddColumn(UIDevBll.M_Products.Table.P_PhotoPath, newPath);
             if (mdl.P_ID > 0)
