@@ -9,9 +9,9 @@ namespace CommonUtility.IO
     /// </summary>
     public static class FileTools
     {
-        public static readonly string UploadFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Upload");
+        private static readonly string UploadFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Upload");
 
-        public static string MapPath(string path)
+        private static string MapPath(string path)
         {
             return Path.Combine(UploadFolder, path.Replace('\\', Path.DirectorySeparatorChar));
         }
