@@ -9,6 +9,8 @@ namespace Tests
         {
             Browser bob = Browser.Registered("Bob");
             Assert.Equal("Bob", (string)bob.Data("fcug05", "")[0]["C_Name"]);
+            string saved = (string)new DataAccess.ModalAdapter<UIDevBll.M_Customer>(UIDevBll.M_Customer.Table).Select(UIDevBll.M_Customer.Table.C_Password).GetScalar();
+            Assert.NotEqual("pw", saved);
 
             var taken = new Browser().Post("fcur01", "{'C_Name':'bOB','C_Password':'x'}");
             Assert.False((bool)taken["Data"]);
@@ -44,6 +46,7 @@ namespace Tests
             var rows = bob.Data("fcug05", "");
             Assert.Single(rows);
             Assert.Equal("bob", (string)rows[0]["C_Name"]);
+            Assert.Null(rows[0]["C_Password"]);
         }
 
         [Fact]

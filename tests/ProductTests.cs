@@ -37,6 +37,10 @@ namespace Tests
             Assert.EndsWith(".png", png);
             Assert.False(File.Exists(file));
             Assert.Equal(png.Substring("Products\\".Length), (string)Assert.Single(admin.Data("fpg04", "1"))["P_PhotoPath"]);
+
+            string other = Save("{'P_Name':'Mug','P_PhotoPath':'mug.jpg'}");
+            admin.Data("fps03", "{'P_ID':1,'P_Name':'Cup','P_PhotoPath':'cup.gif','OldPath':'" + Path.GetFileName(other) + "'}");
+            Assert.True(File.Exists(other));
         }
 
         [Fact]

@@ -88,6 +88,9 @@ namespace UIDevBll.Farm
             string newPath = null;
             if (!string.IsNullOrEmpty(mdl.OldPath) && !IsPlainFileName(mdl.OldPath))
                 mdl.OldPath = null;
+            if (!string.IsNullOrEmpty(mdl.OldPath) && !mdl.OldPath.Equals(new ModalAdapter<M_Products>(UIDevBll.M_Products.Table)
+                .Select(UIDevBll.M_Products.Table.P_PhotoPath).Where(UIDevBll.M_Products.Table.IDColumn == mdl.P_ID).GetScalar()))
+                mdl.OldPath = null;
             if (!string.IsNullOrEmpty(mdl.OldPath))
             {
                 if (FileTools.CheckExtName(mdl.P_PhotoPath, mdl.OldPath))

@@ -9,7 +9,7 @@ namespace CommonUtility.IO
     /// </summary>
     public static class FileTools
     {
-        private static readonly string UploadFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Upload");
+        private static readonly string UploadFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Upload"));
 
         private static string MapPath(string path)
         {
@@ -39,9 +39,14 @@ namespace CommonUtility.IO
                 File.Delete(file);
         }
 
+        /// <summary>
+        /// 保存上传的文件; path 不在 Upload 目录下时不保存, 答 false
+        /// </summary>
         public static bool UploadFile(HttpPostedFile file, string path)
         {
-            string fullPath = MapPath(path);
+            string fullPath = Path.GetFullPath(MapPath(path));
+            if (!fullPath.StartsWith(UploadFolder + Path.DirectorySeparatorChar))
+                return false;
             Directory.CreateDirectory(Path.GetDirectoryName(fullPath));
             file.SaveAs(fullPath);
             return true;

@@ -73,7 +73,7 @@ namespace UIDevBll.Farm
                     .AddColumn(M_Customer.Table.C_Phone, mCustomer.C_Phone)
                     .AddColumn(M_Customer.Table.C_Address, mCustomer.C_Address)
                     .AddColumn(M_Customer.Table.C_Desc, mCustomer.C_Desc)
-                    .AddColumn(M_Customer.Table.C_Password, mCustomer.C_Password)
+                    .AddColumn(M_Customer.Table.C_Password, PasswordHelper.Hash(mCustomer.C_Password))
                     .AddColumn(M_Customer.Table.C_State, 1)
                     .AddColumn(M_Customer.Table.C_LastLoginDate, DateTime.Now)
                     .ExecuteReturnAutoIncrementID(M_Customer.Table.C_ID);
@@ -98,9 +98,8 @@ namespace UIDevBll.Farm
 
             ModalAdapter<M_Customer> cusAda = new ModalAdapter<M_Customer>(M_Customer.Table);
             mCustomer.C_ID = cusAda.Select(M_Customer.Table.C_ID).Where(M_Customer.Table.C_State == 1
-                && M_Customer.Table.C_Name == mCustomer.C_Name
-                && M_Customer.Table.C_Password == mCustomer.C_Password).GetSection().ToScalar<int>();
-            if (mCustomer.C_ID > 0)
+                && M_Customer.Table.C_Name == mCustomer.C_Name).GetSection().ToScalar<int>();
+            if (mCustomer.C_ID > 0 && CheckPassword(mCustomer.C_ID, mCustomer.C_Password))
             {
                 DBHelper.DB.Update(M_Customer.Table).AddColumn(M_Customer.Table.C_LastLoginDate, DateTime.Now)
                     .Where(M_Customer.Table.C_ID == mCustomer.C_ID).Execute();
@@ -164,7 +163,14 @@ namespace UIDevBll.Farm
         private static object GetCustomerByID(object id)
         {
             ModalAdapter<M_Customer> ada = new ModalAdapter<M_Customer>(M_Customer.Table);
-            return ada.Select().Where(M_Customer.Table.IDColumn == id).GetData();
+            return ada.Select(M_Customer.Table.C_ID, M_Customer.Table.C_Name, M_Customer.Table.C_Email, M_Customer.Table.C_Phone, M_Customer.Table.C_Address,
+                M_Customer.Table.C_LastLoginDate, M_Customer.Table.C_State, M_Customer.Table.C_Desc).Where(M_Customer.Table.IDColumn == id).GetData();
+        }
+
+        private static bool CheckPassword(int id, string password)
+        {
+            ModalAdapter<M_Customer> ada = new ModalAdapter<M_Customer>(M_Customer.Table);
+            return PasswordHelper.Check(password, ada.Select(M_Customer.Table.C_Password).Where(M_Customer.Table.IDColumn == id).GetScalar());
         }
 
         public static bool Logout()
@@ -191,10 +197,9 @@ namespace UIDevBll.Farm
             UIPremission up = new UIPremission();
             M_Customer mCustomer = postContent.DeserializeData<M_Customer>();
             ModalAdapter<M_Customer> cusAda = new ModalAdapter<M_Customer>(M_Customer.Table);
-            int i = DBHelper.GetTotalRecord(M_Customer.Table.IDColumn, M_Customer.Table.IDColumn == up.CurrentUser.ID & M_Customer.Table.C_Password == mCustomer.OldPsd);
-            if (i > 0)
+            if (CheckPassword(up.CurrentUser.ID, mCustomer.OldPsd))
             {
-                return DBHelper.DB.Update(M_Customer.Table).AddColumn(M_Customer.Table.C_Password, mCustomer.C_Password)
+                return DBHelper.DB.Update(M_Customer.Table).AddColumn(M_Customer.Table.C_Password, PasswordHelper.Hash(mCustomer.C_Password))
                     .Where(M_Customer.Table.IDColumn == up.CurrentUser.ID)
                     .Execute() == 1;
             }

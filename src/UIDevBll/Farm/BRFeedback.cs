@@ -151,7 +151,7 @@ namespace UIDevBll.Farm
                 {
                     //同时删除该留言的回复
                     DBHelper.DB.Delete(M_FeekbackReply.Table)
-                        .Where(M_FeekbackReply.Table.FD_ID == postContent).Execute();
+                        .Where(M_FeekbackReply.Table.FD_ID.In(postContent.Split(','))).Execute();
                     return true;
                 }
             }
