@@ -63,7 +63,6 @@ namespace UIDevBll.Farm
         {
             M_Customer mCustomer = postContent.DeserializeData<M_Customer>();
 
-            ModalAdapter<M_Customer> cusAda = new ModalAdapter<M_Customer>(M_Customer.Table);
             int i = DBHelper.GetTotalRecord(M_Customer.Table.IDColumn, M_Customer.Table.C_Name.ToLower() == mCustomer.C_Name.ToLower());
             if (i == 0)
             {
@@ -183,7 +182,6 @@ namespace UIDevBll.Farm
         {
             UIPremission up = new UIPremission();
             M_Customer mCustomer = postContent.DeserializeData<M_Customer>();
-            ModalAdapter<M_Customer> cusAda = new ModalAdapter<M_Customer>(M_Customer.Table);
             int i = DBHelper.DB.Update(M_Customer.Table).AddColumn(M_Customer.Table.C_Email, mCustomer.C_Email)
                 .AddColumn(M_Customer.Table.C_Phone, mCustomer.C_Phone)
                 .AddColumn(M_Customer.Table.C_Address, mCustomer.C_Address)
@@ -196,7 +194,6 @@ namespace UIDevBll.Farm
         {
             UIPremission up = new UIPremission();
             M_Customer mCustomer = postContent.DeserializeData<M_Customer>();
-            ModalAdapter<M_Customer> cusAda = new ModalAdapter<M_Customer>(M_Customer.Table);
             if (CheckPassword(up.CurrentUser.ID, mCustomer.OldPsd))
             {
                 return DBHelper.DB.Update(M_Customer.Table).AddColumn(M_Customer.Table.C_Password, PasswordHelper.Hash(mCustomer.C_Password))

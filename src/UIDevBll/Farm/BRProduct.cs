@@ -101,7 +101,6 @@ namespace UIDevBll.Farm
             }
             if (newPath == null)
                 newPath = FileTools.GetNewFileName(mdl.P_PhotoPath);
-            ModalAdapter<M_Products> ada = new ModalAdapter<M_Products>(UIDevBll.M_Products.Table);
             NBearLite.SaveSqlSection section = DBHelper.DB.Save(UIDevBll.M_Products.Table).AddColumn(UIDevBll.M_Products.Table.P_Name, mdl.P_Name)
                 .AddColumn(UIDevBll.M_Products.Table.P_Price, mdl.P_Price)
                 .AddColumn(UIDevBll.M_Products.Table.P_Shipping, mdl.P_Shipping)
