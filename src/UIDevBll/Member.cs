@@ -9,7 +9,7 @@ namespace UIDevBll
         {
             ID = id;
             Name = name;
-            Role = (name.ToLower() == "admin" ? 2 : 1).ToString();
+            Role = ((int)(name.ToLower() == SysConst.AdminName ? SysEmnus.ERole.Admin : SysEmnus.ERole.Customer)).ToString();
         }
 
         //用户ID

@@ -86,7 +86,7 @@ namespace UIDevBll.Farm
             }
             else
             {
-                error = "m001";
+                error = SysMessage.Register_Name;
             }
             return false;
         }
@@ -202,7 +202,7 @@ namespace UIDevBll.Farm
             }
             else
             {
-                error = "m006";
+                error = SysMessage.User_OldPsd;
                 return false;
             }
         }
